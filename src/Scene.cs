@@ -1,4 +1,4 @@
-// The host: builds the scene, runs a frame a typed line and prints it
+// The host: builds the scene and runs a frame a line
 using UnityEngine;
 
 var boss = new GameObject ("The_Boss");

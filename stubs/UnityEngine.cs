@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, with only what the scripts call
+// A plain stand-in for the Unity engine
 using System.Reflection;
 
 namespace UnityEngine;
@@ -25,19 +25,18 @@ public struct Quaternion {
 }
 
 public static class Mathf {
-	public static float LerpAngle (float a, float b, float t) => a + (((b - a) % 360 + 540) % 360 - 180) * Math.Clamp (t, 0, 1);
+	public static float LerpAngle (float a, float b, float t) => a + (((b - a) % 360 + 540) % 360 - 180) * t;
 }
 
 public static class Time {
 	public const float deltaTime = 0.02f;
 }
 
-// the words typed in this frame and the last
 public static class Input {
 	public static string[] words = [], lastWords = [];
 	public static bool GetKey (KeyCode key) => words.Contains (key.ToString ());
 	public static bool GetKeyDown (KeyCode key) => GetKey (key) && !lastWords.Contains (key.ToString ());
-	public static float GetAxis (string name) => name == "Vertical" ? (GetKey (KeyCode.W) ? 1 : 0) - (GetKey (KeyCode.S) ? 1 : 0) : words.Sum (w => float.TryParse (w, out var m) ? m : 0);
+	public static float GetAxis (string name) => name == "Vertical" ? GetKey (KeyCode.W).CompareTo (GetKey (KeyCode.S)) : name == "Horizontal" ? GetKey (KeyCode.D).CompareTo (GetKey (KeyCode.A)) : words.Sum (w => float.TryParse (w, out var m) ? m : 0);
 }
 
 public class Transform {

@@ -23,6 +23,8 @@ public class walk : MonoBehaviour{
 		if(Input.GetKey(KeyCode.W)){
 			if(speed < 2f){
 				speed +=0.1f;
+			}else if(!Input.GetKey(KeyCode.LeftShift)){
+				speed = 2f;
 			}
 		}else{
 			if(speed > 0f){
@@ -41,7 +43,7 @@ public class walk : MonoBehaviour{
 		if(Input.GetKey(KeyCode.A)){
 			anime.SetBool ("left",true);
 			cc.Move (moveDirection * Time.deltaTime);
-			moveDirection = new Vector3 (- ( 0.5f * Input.GetAxis ("Vertical")),0,0);
+			moveDirection = new Vector3 (0.5f * Input.GetAxis ("Horizontal"),0,0);
 			moveDirection = transform.TransformDirection (moveDirection);
 		}else{
 			anime.SetBool ("left",false);
@@ -49,7 +51,7 @@ public class walk : MonoBehaviour{
 		if(Input.GetKey(KeyCode.D)){
 			anime.SetBool ("right",true);
 			cc.Move (moveDirection * Time.deltaTime);
-			moveDirection = new Vector3 (0.5f * Input.GetAxis ("Vertical"),0,0);
+			moveDirection = new Vector3 (0.5f * Input.GetAxis ("Horizontal"),0,0);
 			moveDirection = transform.TransformDirection (moveDirection);
 		}else{
 			anime.SetBool ("right",false);
