@@ -59,7 +59,7 @@ public class walk : MonoBehaviour{
 		if(Input.GetKey(KeyCode.S)){
 			anime.SetBool ("back",true);
 			cc.Move (moveDirection * Time.deltaTime);
-			moveDirection = new Vector3 (0, 0, ( 0.5f * Input.GetAxis ("Vertical")));
+			moveDirection = new Vector3 (0, 0, 0.5f * Input.GetAxis ("Vertical"));
 			moveDirection = transform.TransformDirection (moveDirection);
 		}else{
 			anime.SetBool ("back",false);
